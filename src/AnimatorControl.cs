@@ -1,6 +1,8 @@
 using UnityEngine;
 public partial class AnimatorControl : MonoBehaviour
 {
+    Animator m_Animator;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CatMove : MonoBehaviour
 {
+    Animator m_Animator;
+    int iDir;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class KeyPose : MonoBehaviour
 {
+    Animator m_Animator;
+
     // Start is called before the first frame update
     void Start()
     {

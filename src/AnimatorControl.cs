@@ -1,5 +1,5 @@
 using UnityEngine;
-public partial class AnimatorControl : MonoBehaviour
+public class AnimatorControl : MonoBehaviour
 {
     Animator m_Animator;
 

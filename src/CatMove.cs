@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CatMove : MonoBehaviour
+public class CatMove : MonoBehaviour
 {
     Animator m_Animator;
     int iDir;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class KeyPose : MonoBehaviour
+public class KeyPose : MonoBehaviour
 {
     Animator m_Animator;
 
